@@ -32,9 +32,9 @@ namespace OldSurvivorRebalance
             antiGravityForce.antiGravityCoefficient = .75f;
 
             GameObject captainTazer = Resources.Load<GameObject>("prefabs/projectiles/CaptainTazer");
-            var captainTazerFully = captainTazer.GetComponentInChildren<RoR2.Projectile.ProjectileImpactExplosion>();
-            captainTazerFully.blastRadius = 6f;
-            captainTazerFully.blastDamageCoefficient = 2f;
+            var captainTazerExplosion = captainTazer.GetComponentInChildren<RoR2.Projectile.ProjectileImpactExplosion>();
+            captainTazerExplosion.blastRadius = 6f;
+            captainTazerExplosion.blastDamageCoefficient = 2f;
 
             // GetComponent looks only on the root object, unlike the GetComponentInChildren calls
             // above.
